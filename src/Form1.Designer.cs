@@ -40,7 +40,7 @@ namespace sm64nxBuilder
 
         private async void Form1_Load(object sender, EventArgs e)
         {
-            AutoUpdaterDotNET.AutoUpdater.Start("https://modportal.example/sm64nxbuilder/downloads/updatesnx.xml");
+            AutoUpdaterDotNET.AutoUpdater.Start(My.MySettingsProperty.Settings.updateFeedUrl);
 
             if (!My.MyProject.Computer.FileSystem.DirectoryExists(currentDir + @"\romfs\"))
                 My.MyProject.Computer.FileSystem.CreateDirectory(currentDir + @"\romfs\");
@@ -90,7 +90,7 @@ namespace sm64nxBuilder
             };
             try
             {
-                var json = await wc.DownloadStringTaskAsync(new Uri("https://modportal.example/downloads.json"));
+                var json = await wc.DownloadStringTaskAsync(new Uri(My.MySettingsProperty.Settings.downloadsUrl));
                 var result = JsonConvert.DeserializeObject<JObject>(json);
                 foreach (var item in result["downloads"].Children())
                 {
@@ -296,8 +296,8 @@ namespace sm64nxBuilder
             {
                 if (Operators.CompareString(VerifyRom.CreateMD5Sum(currentDir + @"\baserom.us.z64"), "20B854B239203BAF6C961B850A4A51A2", false) == 0)
                 {
-                    My.MyProject.Computer.Network.DownloadFile("https://cdn.discordapp.com/attachments/725049835534942229/732643238296551586/nx.zip", currentDir + @"\nx.zip");
-                    My.MyProject.Computer.Network.DownloadFile("https://cdn.discordapp.com/attachments/725049835534942229/732641148924854312/base.pak", currentDir + @"\romfs\!!base.pak");
+                    My.MyProject.Computer.Network.DownloadFile(My.MySettingsProperty.Settings.nxZipUrl, currentDir + @"\nx.zip");
+                    My.MyProject.Computer.Network.DownloadFile(My.MySettingsProperty.Settings.basePakUrl, currentDir + @"\romfs\!!base.pak");
 
                     ZipFile.ExtractToDirectory(currentDir + @"\nx.zip", currentDir + @"\");
 

@@ -42,6 +42,46 @@ namespace sm64nxBuilder.My
                 this["nameWidth"] = value;
             }
         }
+
+        [ApplicationScopedSetting()]
+        [DefaultSettingValue("https://modportal.example/sm64nxbuilder/downloads/updatesnx.xml")]
+        public string updateFeedUrl
+        {
+            get
+            {
+                return (string)this["updateFeedUrl"];
+            }
+        }
+
+        [ApplicationScopedSetting()]
+        [DefaultSettingValue("https://modportal.example/downloads.json")]
+        public string downloadsUrl
+        {
+            get
+            {
+                return (string)this["downloadsUrl"];
+            }
+        }
+
+        [ApplicationScopedSetting()]
+        [DefaultSettingValue("https://cdn.discordapp.com/attachments/725049835534942229/732643238296551586/nx.zip")]
+        public string nxZipUrl
+        {
+            get
+            {
+                return (string)this["nxZipUrl"];
+            }
+        }
+
+        [ApplicationScopedSetting()]
+        [DefaultSettingValue("https://cdn.discordapp.com/attachments/725049835534942229/732641148924854312/base.pak")]
+        public string basePakUrl
+        {
+            get
+            {
+                return (string)this["basePakUrl"];
+            }
+        }
     }
 
     internal static class MySettingsProperty
