@@ -10,8 +10,6 @@ namespace sm64nxBuilder.Tests
 {
     public class Form1Tests : FormTest
     {
-        private static My.MySettings Settings => My.MySettingsProperty.Settings;
-
         [Fact]
         public void Start_ListsEachModFolderByItsPrefixes()
         {

@@ -23,12 +23,14 @@ namespace sm64nxBuilder.Tests
         private readonly string previousDir = Directory.GetCurrentDirectory();
         private readonly System.Windows.Forms.Timer dialogTimer = new System.Windows.Forms.Timer { Interval = 50 };
 
+        private protected static My.MySettings Settings => My.MySettingsProperty.Settings;
+
         // the addresses that stubs/portal.sh points the program's .exe.config at
         protected static void PointSettingsAtPortal()
         {
             foreach (string name in new[] { "updateFeedUrl", "downloadsUrl", "nxZipUrl", "basePakUrl" })
             {
-                My.MySettingsProperty.Settings[name] = "http://127.0.0.1:8431/" + Path.GetFileName((string)My.MySettingsProperty.Settings[name]);
+                Settings[name] = "http://127.0.0.1:8431/" + Path.GetFileName((string)Settings[name]);
             }
         }
 
@@ -38,8 +40,8 @@ namespace sm64nxBuilder.Tests
             Directory.SetCurrentDirectory(workDir);
             // as on the program's own window thread, awaits in the form resume on this thread
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-            My.MySettingsProperty.Settings.seletectedRom = false;
-            My.MySettingsProperty.Settings.nameWidth = "";
+            Settings.seletectedRom = false;
+            Settings.nameWidth = "";
             PointSettingsAtPortal();
             dialogTimer.Tick += AnswerDialogs;
             dialogTimer.Start();
@@ -47,7 +49,7 @@ namespace sm64nxBuilder.Tests
 
         protected string RomfsPath => Path.Combine(workDir, "romfs");
 
-        protected Form1 Start(params string[] modFolders)
+        protected void Start(params string[] modFolders)
         {
             foreach (string folder in modFolders)
             {
@@ -56,7 +58,6 @@ namespace sm64nxBuilder.Tests
             form = new Form1();
             form.Show();
             WaitFor(() => form.downloadsListView.Items.Count > 0); // the catalogue has come: Form1_Load is done
-            return form;
         }
 
         protected static void WaitFor(Func<bool> done)
