@@ -36,6 +36,8 @@ namespace sm64nxBuilder.Tests
 
         protected FormTest()
         {
+            // Mono's file dialog opens in its last folder, else on the desktop, and loops on an error when neither exists
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
             Directory.CreateDirectory(workDir);
             Directory.SetCurrentDirectory(workDir);
             // as on the program's own window thread, awaits in the form resume on this thread
