@@ -106,6 +106,10 @@ namespace sm64nxBuilder
                     downloadsListView.Items.Add(Downloads.name).SubItems.AddRange(row);
                 }
             }
+            catch (Exception)
+            {
+                Interaction.MsgBox("The mod list could not be loaded.", MsgBoxStyle.OkOnly, null);
+            }
             finally
             {
                 wc.Dispose();
@@ -157,10 +161,23 @@ namespace sm64nxBuilder
 
                 My.MyProject.Computer.FileSystem.CreateDirectory(currentDir + @"\romfs\" + "~" + FolderNameX);
 
-                client.DownloadFileAsync(new Uri(Conversions.ToString(NewLateBinding.LateGet(NewLateBinding.LateGet(i, null, "SubItems", new object[] { 4 }, null, null, null), null, "Text", new object[] { }, null, null, null))), Conversions.ToString(Operators.AddObject(currentDir + @"\romfs\" + "~" + FolderNameX + @"\", NewLateBinding.LateGet(NewLateBinding.LateGet(i, null, "SubItems", new object[] { 1 }, null, null, null), null, "Text", new object[] { }, null, null, null))));
+                client.DownloadFileAsync(new Uri(Conversions.ToString(NewLateBinding.LateGet(NewLateBinding.LateGet(i, null, "SubItems", new object[] { 4 }, null, null, null), null, "Text", new object[] { }, null, null, null))), Conversions.ToString(Operators.AddObject(currentDir + @"\romfs\" + "~" + FolderNameX + @"\", NewLateBinding.LateGet(NewLateBinding.LateGet(i, null, "SubItems", new object[] { 1 }, null, null, null), null, "Text", new object[] { }, null, null, null))), FolderNameX);
 
                 var FolderName = Conversions.ToString(NewLateBinding.LateGet(NewLateBinding.LateGet(NewLateBinding.LateGet(i, null, "SubItems", new object[] { 1 }, null, null, null), null, "Text", new object[] { }, null, null, null), null, "Replace", new object[] { ".pak", "" }, null, null, null));
+                RemoveInstalledRow(FolderName);
                 modsListView.Items.Add(FolderName);
+            }
+        }
+
+        private void RemoveInstalledRow(string modName)
+        {
+            foreach (ListViewItem item in modsListView.Items)
+            {
+                if (item.Text == modName)
+                {
+                    modsListView.Items.Remove(item);
+                    return;
+                }
             }
         }
 
@@ -194,6 +211,19 @@ namespace sm64nxBuilder
             if (ProgressBar1.Value == 100)
             {
                 ProgressBar1.Value = 0;
+            }
+
+            if (e.Error != null)
+            {
+                var FolderName = Conversions.ToString(e.UserState);
+                if (My.MyProject.Computer.FileSystem.DirectoryExists(currentDir + @"\romfs\~" + FolderName))
+                {
+                    My.MyProject.Computer.FileSystem.DeleteDirectory(currentDir + @"\romfs\~" + FolderName, FileIO.DeleteDirectoryOption.DeleteAllContents);
+                }
+
+                RemoveInstalledRow(FolderName);
+                Interaction.MsgBox(FolderName + " could not be downloaded.", MsgBoxStyle.OkOnly, null);
+                return;
             }
 
             SetBalloonTip();
@@ -264,11 +294,6 @@ namespace sm64nxBuilder
                 {
                     string config = browseForRom.FileName;
                     My.MyProject.Computer.FileSystem.CopyFile(config, currentDir + @"\baserom.us.z64");
-
-                    My.MySettingsProperty.Settings.seletectedRom = true;
-
-                    unverifiedLabel.Visible = false;
-                    verifiedLabel.Visible = true;
                 }
             }
 
@@ -308,11 +333,16 @@ namespace sm64nxBuilder
 
                     Interaction.MsgBox("ROM assets have been verified.", MsgBoxStyle.OkOnly, null);
 
+                    My.MySettingsProperty.Settings.seletectedRom = true;
+
+                    unverifiedLabel.Visible = false;
+                    verifiedLabel.Visible = true;
                     launchGameBtn.Visible = true;
                 }
 
                 else
                 {
+                    My.MyProject.Computer.FileSystem.DeleteFile(currentDir + @"\baserom.us.z64");
                     Interaction.MsgBox("The selected ROM file is incorrect.", MsgBoxStyle.OkOnly, null);
                 }
             }
@@ -327,7 +357,7 @@ namespace sm64nxBuilder
         {
             if (My.MyProject.Computer.FileSystem.FileExists(currentDir + @"\sm64.exe"))
             {
-                Process.Start("sm64.exe");
+                Process.Start(new ProcessStartInfo(currentDir + @"\sm64.exe") { WorkingDirectory = currentDir });
             }
 
             else
@@ -426,6 +456,7 @@ namespace sm64nxBuilder
                 if (disposing && components != null)
                 {
                     components.Dispose();
+                    notifyIcon1.Dispose();
                 }
             }
             finally

@@ -11,9 +11,6 @@ namespace sm64nxBuilder
         {
             Application.EnableVisualStyles();
             Application.Run(new Form1());
-            // Under Mono the form's tray icon must be finalized while the display is still open.
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
             My.MySettingsProperty.Settings.Save();
         }
     }

@@ -39,6 +39,20 @@ namespace sm64nxBuilder.Tests
         }
 
         [Fact]
+        public void Start_WhenTheCatalogueCannotBeLoadedSaysSoAndStillAppliesTheSettings()
+        {
+            Settings.seletectedRom = true;
+            Settings.nameWidth = "234";
+            Settings["downloadsUrl"] = "http://127.0.0.1:8431/missing.json";
+            form = new Form1();
+            form.Show();
+
+            WaitFor(() => form.launchGameBtn.Visible);
+            Assert.Equal(new[] { "The mod list could not be loaded." }, messages);
+            Assert.Equal(234, form.downloadsListView.Columns[0].Width);
+        }
+
+        [Fact]
         public void PageButtons_SwitchTheTabAndStoreTheNameWidth()
         {
             Start();
@@ -89,6 +103,23 @@ namespace sm64nxBuilder.Tests
             {
                 return null;
             }
+        }
+
+        [Fact]
+        public void Download_ThatFailsSaysSoAndLeavesNoMod()
+        {
+            Start();
+            form.downloadsBtn.PerformClick();
+            form.downloadsListView.Items[0].Checked = true;
+            form.downloadsListView.Items[0].SubItems[4].Text = "http://127.0.0.1:8431/missing.pak";
+
+            form.downloadBtn.PerformClick();
+
+            WaitFor(() => messages.Count > 0);
+            Assert.Equal(new[] { "greenshells could not be downloaded." }, messages);
+            Assert.Empty(ModFolders());
+            Assert.Empty(form.modsListView.Items);
+            Assert.False(TrayIcon(form).Visible);
         }
 
         [Fact]
@@ -154,7 +185,7 @@ namespace sm64nxBuilder.Tests
         }
 
         [Fact]
-        public void VerifyAssets_CopiesTheChosenRomRemovesOldGameFilesAndRejectsAWrongRom()
+        public void VerifyAssets_RemovesOldGameFilesAndRejectsAWrongRomSoThatTheNextClickAsksAgain()
         {
             Start();
             string rom = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".z64");
@@ -176,10 +207,9 @@ namespace sm64nxBuilder.Tests
             }
 
             Assert.Equal(new[] { "Please select your legally obtained US ROM file.", "The selected ROM file is incorrect." }, messages);
-            Assert.Equal("not the game", File.ReadAllText(Path.Combine(workDir, "baserom.us.z64")));
-            Assert.True(Settings.seletectedRom);
-            Assert.True(form.verifiedLabel.Visible);
-            Assert.False(form.launchGameBtn.Visible);
+            Assert.False(File.Exists(Path.Combine(workDir, "baserom.us.z64")));
+            Assert.False(Settings.seletectedRom);
+            Assert.Equal(new[] { false, true, false }, new[] { form.verifiedLabel.Visible, form.unverifiedLabel.Visible, form.launchGameBtn.Visible });
             Assert.DoesNotContain(oldGameFiles, file => File.Exists(Path.Combine(workDir, file)));
         }
 
@@ -210,6 +240,7 @@ namespace sm64nxBuilder.Tests
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sm64.exe"), Path.Combine(workDir, "sm64.exe"));
             Start("alpha", "~gamma");
             Assert.True(form.launchGameBtn.Visible);
+            Directory.SetCurrentDirectory(Path.GetTempPath()); // as a file dialog may leave it
 
             form.launchGameBtn.PerformClick();
 

@@ -30,7 +30,7 @@ namespace sm64nxBuilder.Tests
         {
             foreach (string name in new[] { "updateFeedUrl", "downloadsUrl", "nxZipUrl", "basePakUrl" })
             {
-                Settings[name] = "http://127.0.0.1:8431/" + Path.GetFileName((string)Settings[name]);
+                Settings[name] = "http://127.0.0.1:8431/" + Path.GetFileName((string)Settings.Properties[name].DefaultValue);
             }
         }
 
@@ -121,12 +121,7 @@ namespace sm64nxBuilder.Tests
         public virtual void Dispose()
         {
             dialogTimer.Dispose();
-            if (form != null)
-            {
-                // Form1 never disposes its tray icon: under Mono it must go while the display is still open
-                TrayIcon(form).Dispose();
-                form.Dispose();
-            }
+            form?.Dispose();
             Directory.SetCurrentDirectory(previousDir);
             Directory.Delete(workDir, true);
         }
