@@ -149,12 +149,12 @@ namespace sm64nxBuilder
                 var FolderNameX = Conversions.ToString(NewLateBinding.LateGet(NewLateBinding.LateGet(i, null, "SubItems", new object[] { 1 }, null, null, null), null, "Text", new object[] { }, null, null, null));
                 FolderNameX = FolderNameX.Replace(".pak", "");
 
-                if (Conversions.ToBoolean(My.MyProject.Computer.FileSystem.DirectoryExists(currentDir + @"\romfs\" + "~" + FolderNameX)))
+                if (My.MyProject.Computer.FileSystem.DirectoryExists(currentDir + @"\romfs\" + "~" + FolderNameX))
                 {
                     My.MyProject.Computer.FileSystem.DeleteDirectory(currentDir + @"\romfs\" + "~" + FolderNameX, FileIO.DeleteDirectoryOption.DeleteAllContents);
                 }
 
-                if (Conversions.ToBoolean(My.MyProject.Computer.FileSystem.DirectoryExists(currentDir + @"\romfs\" + FolderNameX)))
+                if (My.MyProject.Computer.FileSystem.DirectoryExists(currentDir + @"\romfs\" + FolderNameX))
                 {
                     My.MyProject.Computer.FileSystem.DeleteDirectory(currentDir + @"\romfs\" + FolderNameX, FileIO.DeleteDirectoryOption.DeleteAllContents);
                 }
@@ -235,12 +235,12 @@ namespace sm64nxBuilder
         {
             if (e.Item.Checked)
             {
-                if (Conversions.ToBoolean(My.MyProject.Computer.FileSystem.DirectoryExists(currentDir + @"\romfs\" + "~" + e.Item.Text)))
+                if (My.MyProject.Computer.FileSystem.DirectoryExists(currentDir + @"\romfs\" + "~" + e.Item.Text))
                 {
                     My.MyProject.Computer.FileSystem.RenameDirectory(currentDir + @"\romfs\" + "~" + e.Item.Text, e.Item.Text);
                 }
 
-                if (Conversions.ToBoolean(My.MyProject.Computer.FileSystem.DirectoryExists(currentDir + @"\romfs\" + "~!" + e.Item.Text)))
+                if (My.MyProject.Computer.FileSystem.DirectoryExists(currentDir + @"\romfs\" + "~!" + e.Item.Text))
                 {
                     My.MyProject.Computer.FileSystem.RenameDirectory(currentDir + @"\romfs\" + "~!" + e.Item.Text, "!" + e.Item.Text);
                 }
@@ -250,12 +250,12 @@ namespace sm64nxBuilder
             {
                 if (!e.Item.Text.Contains("~"))
                 {
-                    if (Conversions.ToBoolean(My.MyProject.Computer.FileSystem.DirectoryExists(currentDir + @"\romfs\" + e.Item.Text)))
+                    if (My.MyProject.Computer.FileSystem.DirectoryExists(currentDir + @"\romfs\" + e.Item.Text))
                     {
                         My.MyProject.Computer.FileSystem.RenameDirectory(currentDir + @"\romfs\" + e.Item.Text, "~" + e.Item.Text);
                     }
 
-                    if (Conversions.ToBoolean(My.MyProject.Computer.FileSystem.DirectoryExists(currentDir + @"\romfs\" + "!" + e.Item.Text)))
+                    if (My.MyProject.Computer.FileSystem.DirectoryExists(currentDir + @"\romfs\" + "!" + e.Item.Text))
                     {
                         My.MyProject.Computer.FileSystem.RenameDirectory(currentDir + @"\romfs\" + "!" + e.Item.Text, "~!" + e.Item.Text);
                     }
