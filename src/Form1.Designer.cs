@@ -292,8 +292,7 @@ namespace sm64nxBuilder
                 browseForRom.Filter = "z64 File|*.z64";
                 if (browseForRom.ShowDialog() == DialogResult.OK)
                 {
-                    string config = browseForRom.FileName;
-                    My.MyProject.Computer.FileSystem.CopyFile(config, currentDir + @"\baserom.us.z64");
+                    My.MyProject.Computer.FileSystem.CopyFile(browseForRom.FileName, currentDir + @"\baserom.us.z64");
                 }
             }
 
